@@ -11,12 +11,12 @@ public class AndroidImp : WeChatSdkImp
     /// gamename via UnitySendMessage-style messaging, so they must match public methods on that
     /// object.
     /// </summary>
-    public AndroidImp(string gamename,string backaoth,string backshare)
+    public AndroidImp(string gamename,string backauth,string backshare)
     {
         unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
         jo = new AndroidJavaObject("com.CynoVik.Search.AndroidWXSDK");
-        jo.CallStatic("RegToWx", currentActivity, gamename, backaoth, backshare);
+        jo.CallStatic("RegToWx", currentActivity, gamename, backauth, backshare);
     }
     /// <summary>
     /// Leaves jo null, so GetAuth and ShareImage would throw; only ShareWeb checks for null.
